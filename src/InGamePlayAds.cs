@@ -26,7 +26,7 @@ public class InGamePlayAds : MonoBehaviour {
 	//Called When GamePlay Ends (InGame Full Screen AD)
 	public void GamePlayEndAd()
 	{
-		Debug.Log ("Before GamePlay Banner Is Showing");
+		Debug.Log ("GamePlay End Ad is Showing");
 	}
 
 	//Called When Restart Btn is Pressed (InGame Full Screen AD)
