@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public class OnEnableShowAd : MonoBehaviour
@@ -23,13 +24,14 @@ public class OnEnableShowAd : MonoBehaviour
 	void OnEnable()
 	{
 		MoPubManager.Show_Interstitial(MoPubManager.interstitial_GO);
-		Invoke("loadAd", 3.0f);
+		StartCoroutine(loadAd());
 		// Freezing time pauses gameplay while this object stays enabled.
 		Time.timeScale = 0;
 	}
 
-	void loadAd()
+	IEnumerator loadAd()
 	{
+		yield return new WaitForSecondsRealtime(3.0f);
 		MoPubManager.Load_Interstitial (MoPubManager.interstitial_GO);
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine and UnityEngine.UI), which is not rebuilt: only the
 // members that the scripts in src/ and the example call, so that they build and run without Unity.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
@@ -16,20 +17,12 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
-
-		// Calls a method of this component by name, private or not, if it has one
-		internal void Call (string methodName)
-		{
-			MethodInfo method = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method != null)
-				method.Invoke (this, null);
-		}
 	}
 
 	public class MonoBehaviour : Component {
-		public void Invoke (string methodName, float time)
+		public void StartCoroutine (IEnumerator routine)
 		{
-			new Thread (() => { Thread.Sleep ((int)(time * 1000)); Call (methodName); }).Start ();
+			new Thread (() => { while (routine.MoveNext ()) Thread.Sleep ((int)(((WaitForSecondsRealtime)routine.Current).waitTime * 1000)); }).Start ();
 		}
 
 		public static void print (object message) { Debug.Log (message); }
@@ -63,7 +56,7 @@ namespace UnityEngine
 		public void SendMessage (string methodName)
 		{
 			foreach (Component component in components.ToArray ())
-				component.Call (methodName);
+				component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (component, null);
 		}
 	}
 
@@ -82,6 +75,12 @@ namespace UnityEngine
 
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public override string ToString () { return "(" + x + ", " + y + ", " + z + ")"; }
+	}
+
+	public class WaitForSecondsRealtime {
+		public float waitTime;
+
+		public WaitForSecondsRealtime (float time) { waitTime = time; }
 	}
 
 	public class AudioClip : Object {
