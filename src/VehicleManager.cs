@@ -99,7 +99,7 @@ public class VehicleManager : MonoBehaviour {
 		Debug.Log(Constants.VehicleNumber);
     }
 
-    //For Movimg Backward
+    //For Moving Backward
     public void PreviousVehicle()
     {
         ButtonClickSound();
